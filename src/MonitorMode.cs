@@ -16,6 +16,11 @@ namespace NationalInstruments.InstrumentFramework.Converters
         /// <summary>
         /// The Monitor
         /// </summary>
-        Monitor
+        Monitor,
+
+        /// <summary>
+        /// The Standalone
+        /// </summary>
+        Standalone
     }
 }
