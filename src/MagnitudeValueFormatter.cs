@@ -62,8 +62,12 @@ namespace NationalInstruments.InstrumentFramework.Converters
         {
             var doubleValue = value.ToString();
 
-            // Rounds to the 10^Magnitude place; for example, Magnitude -3 rounds 0.03456 to 0.035.
-            var roundedDoubleValue = Math.Round(double.Parse(doubleValue), -Magnitude, MidpointRounding.AwayFromZero);
+            // Rounds to the 10^Magnitude place; for example, Magnitude -3 rounds 0.03456 to 0.035 and
+            // Magnitude 3 rounds 1234567 to 1235000. Math.Round takes no negative digit count, so a
+            // positive Magnitude rounds the value scaled down by 10^Magnitude.
+            var roundedDoubleValue = Magnitude > 0
+ ? Math.Round(double.Parse(doubleValue) / Math.Pow(10, Magnitude), MidpointRounding.AwayFromZero) * Math.Pow(10, Magnitude)
+ : Math.Round(double.Parse(doubleValue), -Magnitude, MidpointRounding.AwayFromZero);
             doubleValue = roundedDoubleValue.ToString(_noScientificNotation);
 
             // positive sign is not currently displayed
