@@ -18,5 +18,24 @@ namespace NationalInstruments.InstrumentFramework.Converters.Tests
 
             Assert.False(listed.IsToggled);
         }
+
+        [Fact]
+        public void NestedTemporaryEnable_RestoresThePriorStateInReverseOrder()
+        {
+            var outer = Features.TemporaryEnable(Features.UseMinimalCardsPanel);
+            var inner = Features.TemporaryEnable(Features.UseMinimalCardsPanel);
+
+            inner.Dispose();
+            Assert.True(Features.UseMinimalCardsPanel.IsToggled);
+            outer.Dispose();
+            Assert.False(Features.UseMinimalCardsPanel.IsToggled);
+        }
+
+        [Fact]
+        public void DisplayNameSplitsCamelCase_WhileTheKeyKeepsTheRawName()
+        {
+            Assert.Equal("Use Minimal Cards Panel", Features.UseMinimalCardsPanel.DisplayName);
+            Assert.Equal("TaskPanels.UseMinimalCardsPanel", Features.UseMinimalCardsPanel.Key);
+        }
     }
 }

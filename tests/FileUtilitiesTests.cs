@@ -18,16 +18,29 @@ namespace NationalInstruments.InstrumentFramework.Converters.Tests
             Assert.Equal("Power Sweep_2024-03-05_070809.csv", result);
         }
 
-        [Fact]
-        public void GetUniqueFilePath_AddsTheFirstFreeSuffix()
+        [Theory]
+        [InlineData("{document}_{YEAR}{month}", "Doc.csv", "{document}_202403")]
+        [InlineData("  {Document} ", " Run 1 .csv", " Run 1 ")]
+        public void ConvertFilenameWithKeywords_MatchesOnlyDateKeywordsInAnyCase_AndTrimsBeforeSubstituting(string pattern, string documentName, string expected)
+        {
+            Assert.Equal(expected, FileUtilities.ConvertFilenameWithKeywords(pattern, new DateTime(2024, 3, 5), documentName));
+        }
+
+        [Theory]
+        [InlineData("test1.csv")]
+        [InlineData("test1 (2).csv", "test1.csv")]
+        [InlineData("test1 (3).csv", "test1.csv", "test1 (2).csv")]
+        public void GetUniqueFilePath_AddsTheFirstFreeSuffix(string expected, params string[] existing)
         {
             var folder = Directory.CreateTempSubdirectory().FullName;
             try
             {
-                var path = Path.Combine(folder, "test1.csv");
-                File.WriteAllText(path, string.Empty);
+                foreach (var name in existing)
+                {
+                    File.WriteAllText(Path.Combine(folder, name), string.Empty);
+                }
 
-                Assert.Equal(Path.Combine(folder, "test1 (2).csv"), FileUtilities.GetUniqueFilePath(path));
+                Assert.Equal(Path.Combine(folder, expected), FileUtilities.GetUniqueFilePath(Path.Combine(folder, "test1.csv")));
             }
             finally
             {

@@ -24,5 +24,28 @@ namespace NationalInstruments.InstrumentFramework.Converters.Tests
 
             Assert.Equal("001 235", formatter.FormatWithMagnitude(1234567));
         }
+
+        [Theory]
+        [InlineData(-0.03456, "-000.035")]
+        [InlineData(double.NaN, "-------")]
+        public void FormatWithMagnitude_KeepsTheSignInFront_AndShowsNaNAsDashesOfTheSameWidth(double value, string expected)
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            var formatter = new MagnitudeValueFormatter { Magnitude = -3, DigitsToDisplay = 6 };
+
+            Assert.Equal(expected, formatter.FormatWithMagnitude(value));
+        }
+
+        [Fact]
+        public void TryParse_FailsWhenTheDoubleIsNotTheRequestedType()
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            var formatter = new MagnitudeValueFormatter();
+
+            Assert.False(formatter.TryParse<int>("12", null, out var parsed));
+            Assert.Equal(0, parsed);
+            Assert.True(formatter.TryParse<double>("1 2", null, out var parsedDouble));
+            Assert.Equal(12, parsedDouble);
+        }
     }
 }

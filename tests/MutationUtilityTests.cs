@@ -33,5 +33,40 @@ namespace NationalInstruments.InstrumentFramework.Converters.Tests
             Assert.True(changed);
             Assert.Equal("New.Type, New.Assembly", root.Element("Control").Attribute("Type").Value);
         }
+
+        [Theory]
+        [InlineData("http://www.ni.com/PlatformFramework", "Same.Namespace")]
+        [InlineData("http://example.com/Other", "New.Namespace")]
+        public void UpdateParseableNamespaces_SkipsIdentityRenamesAndOtherXmlNamespaces(string xmlNamespace, string newName)
+        {
+            var root = new XElement("Panel", new XElement(XName.Get("ParsableNamespace", xmlNamespace), new XAttribute("Name", "Same.Namespace")));
+            IDictionary<string, Version> added = null;
+
+            Assert.False(MutationUtility.UpdateParseableNamespaces(ref root, new Dictionary<string, string> { ["Same.Namespace"] = newName }, new Version(1, 0), ref added));
+            Assert.Equal("Same.Namespace", root.Element(XName.Get("ParsableNamespace", xmlNamespace)).Attribute("Name").Value);
+            Assert.Null(added);
+        }
+
+        [Fact]
+        public void UpdateParseableNamespaces_ThrowsWhenTwoElementsGetOneName()
+        {
+            var root = new XElement("Panel",
+                new XElement(_platform + "ParsableNamespace", new XAttribute("Name", "Old.Namespace")),
+                new XElement(_platform + "ParsableNamespace", new XAttribute("Name", "Old.Namespace")));
+            IDictionary<string, Version> added = null;
+
+            Assert.Throws<ArgumentException>(() => MutationUtility.UpdateParseableNamespaces(ref root, new Dictionary<string, string> { ["Old.Namespace"] = "New.Namespace" }, new Version(1, 0), ref added));
+        }
+
+        [Theory]
+        [InlineData("A", "C", true)]
+        [InlineData("X", "X", false)]
+        public void ReplaceAllValueOccurences_ChainsRenamesInOrder_AndReportsNoChange(string value, string expected, bool expectedChanged)
+        {
+            var root = new XElement("Panel", new XElement("Control", new XAttribute("Value", value)));
+
+            Assert.Equal(expectedChanged, MutationUtility.ReplaceAllValueOccurences(ref root, new Dictionary<string, string> { ["A"] = "B", ["B"] = "C" }));
+            Assert.Equal(expected, root.Element("Control").Attribute("Value").Value);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using NationalInstruments.InstrumentFramework.Converters;
 using Xunit;
@@ -14,6 +15,16 @@ namespace NationalInstruments.InstrumentFramework.Converters.Tests
             var sorted = names.OrderBy(name => name, new NameComparer()).ToArray();
 
             Assert.Equal(new object[] { "Other/Case 1", "Panel/Case 2", "Panel/Case 10" }, sorted);
+        }
+
+        [Theory]
+        [InlineData("Case 10", "Case 2/Sub")]
+        [InlineData(2, 10)]
+        [InlineData("Case 10a", "Case 2a")]
+        public void FallsBackToOrdinaryComparison_ForOtherDepthsNonStringsAndSegmentsWithoutATrailingNumber(object x, object y)
+        {
+            Assert.True(new NameComparer().Compare(x, y) < 0);
+            Assert.True(new NameComparer().Compare(y, x) > 0);
         }
     }
 }
