@@ -21,31 +21,36 @@ namespace NationalInstruments.InstrumentFramework.Converters
         #endregion Fields
 
         /// <summary>
-        /// The bodies are empty, so even DEBUG builds produce no output from these entry points.
+        /// Each entry point hands on to the System.Diagnostics.Debug method of the same name and form.
         /// </summary>
         [Conditional(DebugOnly)]
         public static void Assert(bool condition, string message)
         {
+            Debug.Assert(condition, message);
         }
 
         [Conditional(DebugOnly)]
         public static void Fail(string message)
         {
+            Debug.Fail(message);
         }
 
         [Conditional(DebugOnly)]
         public static void Write(string message)
         {
+            Debug.Write(message);
         }
 
         [Conditional(DebugOnly)]
         public static void WriteLine(string format, params object[] args)
         {
+            Debug.WriteLine(format, args);
         }
 
         [Conditional(DebugOnly)]
         public static void WriteLineIf(bool condition, string message)
         {
+            Debug.WriteLineIf(condition, message);
         }
     }
 
@@ -83,13 +88,14 @@ namespace NationalInstruments.InstrumentFramework.Converters
         }
 
         /// <summary>
-        /// Stops the stopwatch.
+        /// Stops the stopwatch and writes the label and the elapsed milliseconds to the debug output.
         /// </summary>
         public void Dispose()
         {
             // Stopping an already stopped Stopwatch has no effect, so repeated Dispose calls are
             // harmless.
             _stopwatch.Stop();
+            DebugLog.WriteLine("{0}: {1} ms", _label, _stopwatch.ElapsedMilliseconds);
         }
     }
 }
