@@ -35,7 +35,7 @@ namespace NationalInstruments.InstrumentFramework.Converters
         public override TData Parse<TData>(string value, ValuePresenterArgs args)
         {
             // We don't need to use this functioniality, and if we do we'll need to write more sophisticated parsing logic
-            _ = double.TryParse(value.Replace(" ", string.Empty), out var doubleResult);
+            var doubleResult = double.Parse(value.Replace(" ", string.Empty));
             return (TData)(object)doubleResult;
         }
 

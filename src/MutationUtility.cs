@@ -39,9 +39,9 @@ namespace NationalInstruments.InstrumentFramework.Converters
                             {
                                 addedNamespaces = new Dictionary<string, System.Version>();
                             }
-                            // Add throws if the renamed namespace is already a key, including when
-                            // two elements with the same name are renamed.
-                            addedNamespaces.Add(entry.Value, version);
+                            // A namespace that is already recorded keeps its first version, including
+                            // when two elements with the same name are renamed.
+                            addedNamespaces.TryAdd(entry.Value, version);
                             changed = true;
                         }
                     }

@@ -57,12 +57,13 @@ namespace NationalInstruments.InstrumentFramework.Converters
                 return Comparer<string>.Default.Compare(x, y);
             }
 
-            // int.Parse throws if the trailing digits exceed the range of an int.
-            var numberX = int.Parse(matchX.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
-            var numberY = int.Parse(matchY.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            // BigInteger reads trailing digits of any length.
+            var numberX = System.Numerics.BigInteger.Parse(matchX.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+            var numberY = System.Numerics.BigInteger.Parse(matchY.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
 
-            // Prefixes are ignored once both segments match, so "A 1" and "B 1" compare as equal.
-            return numberX.CompareTo(numberY);
+            // The text before the number orders first, so "A 2" comes before "B 1".
+            var prefixResult = Comparer<string>.Default.Compare(x.Substring(0, matchX.Groups[1].Index), y.Substring(0, matchY.Groups[1].Index));
+            return prefixResult != 0 ? prefixResult : numberX.CompareTo(numberY);
         }
     }
 }

@@ -48,14 +48,16 @@ namespace NationalInstruments.InstrumentFramework.Converters.Tests
         }
 
         [Fact]
-        public void UpdateParseableNamespaces_ThrowsWhenTwoElementsGetOneName()
+        public void UpdateParseableNamespaces_RenamesEveryMatchingElement_AndKeepsAnAlreadyRecordedNamespace()
         {
             var root = new XElement("Panel",
                 new XElement(_platform + "ParsableNamespace", new XAttribute("Name", "Old.Namespace")),
                 new XElement(_platform + "ParsableNamespace", new XAttribute("Name", "Old.Namespace")));
-            IDictionary<string, Version> added = null;
+            IDictionary<string, Version> added = new Dictionary<string, Version> { ["New.Namespace"] = new Version(1, 0) };
 
-            Assert.Throws<ArgumentException>(() => MutationUtility.UpdateParseableNamespaces(ref root, new Dictionary<string, string> { ["Old.Namespace"] = "New.Namespace" }, new Version(1, 0), ref added));
+            Assert.True(MutationUtility.UpdateParseableNamespaces(ref root, new Dictionary<string, string> { ["Old.Namespace"] = "New.Namespace" }, new Version(2, 0), ref added));
+            Assert.All(root.Elements(), element => Assert.Equal("New.Namespace", element.Attribute("Name").Value));
+            Assert.Equal(new Version(1, 0), Assert.Single(added).Value);
         }
 
         [Theory]

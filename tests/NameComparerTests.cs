@@ -26,5 +26,14 @@ namespace NationalInstruments.InstrumentFramework.Converters.Tests
             Assert.True(new NameComparer().Compare(x, y) < 0);
             Assert.True(new NameComparer().Compare(y, x) > 0);
         }
+
+        [Theory]
+        [InlineData("Alpha 2", "Beta 1")]
+        [InlineData("Run 9", "Run 20261214093000")]
+        public void OrdersByPrefixBeforeTrailingNumber_AndReadsNumbersOfAnyLength(string x, string y)
+        {
+            Assert.True(new NameComparer().Compare(x, y) < 0);
+            Assert.True(new NameComparer().Compare(y, x) > 0);
+        }
     }
 }
