@@ -84,7 +84,7 @@ namespace NationalInstruments.InstrumentFramework.Converters
             var digits = doubleValue.Split(new[] { CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator }, StringSplitOptions.None);
 
             // digits[1] always exists because CoerceToCleanFormat guarantees a decimal separator.
-            var trimmedDigitsBeforeDecimal = TrimDigitsBeforDecimal(digits[0]);
+            var trimmedDigitsBeforeDecimal = TrimDigitsBeforeDecimal(digits[0]);
             var trimmedDigitsAfterDecimal = TrimDigitsAfterDecimal(digits[1]);
             doubleValue = AddSpacing(trimmedDigitsBeforeDecimal, trimmedDigitsAfterDecimal);
 
@@ -141,20 +141,20 @@ namespace NationalInstruments.InstrumentFramework.Converters
                 // line up with the metric thousands; Magnitude 0 gives a group size of 3.
                 var firstGroupSize = 3 - (Magnitude % 3);
                 var leftSubstringLength = digitsBeforeDecimal.Length - firstGroupSize;
-                var leftSubstring = digitsBeforeDecimal.Substring(leftSubstringLength);
-                return AddSpacesRightGrouping(digitsBeforeDecimal.Substring(0, leftSubstringLength), 3) + ' ' + leftSubstring;
+                var rightSubstring = digitsBeforeDecimal.Substring(leftSubstringLength);
+                return AddSpacesRightGrouping(digitsBeforeDecimal.Substring(0, leftSubstringLength), 3) + ' ' + rightSubstring;
             }
             else
             {
                 // The integer part is grouped in threes from the right and the fraction in threes
                 // from the left, so both are grouped outward from the separator.
-                var rightOfDecimal = AddSpacesRightGrouping(digitsBeforeDecimal, 3);
-                var leftOfDecimal = AddSpacesLeftGrouping(digitsAfterDecimal, 3);
-                return rightOfDecimal + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + leftOfDecimal;
+                var leftOfDecimal = AddSpacesRightGrouping(digitsBeforeDecimal, 3);
+                var rightOfDecimal = AddSpacesLeftGrouping(digitsAfterDecimal, 3);
+                return leftOfDecimal + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + rightOfDecimal;
             }
         }
 
-        private string TrimDigitsBeforDecimal(string digits)
+        private string TrimDigitsBeforeDecimal(string digits)
         {
             // we cannot show any digits if they are ignored due to the magnitude because when magnitude is positive, it is easier to understand if the rest of the digits become zeros after adjusting.
             var numberOfDigits = Math.Min(_digitsToDisplay + Magnitude, _digitsToDisplay);
