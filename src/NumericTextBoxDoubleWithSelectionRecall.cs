@@ -163,9 +163,9 @@ namespace NationalInstruments.InstrumentFramework.Converters
 
             // Each digit before the selected character lowers the exponent by one from the leading
             // digit's exponent.
-            for (var number = 0; number < characterIndex; number++)
+            for (var index = 0; index < characterIndex; index++)
             {
-                var character = textBox.Text[number];
+                var character = textBox.Text[index];
 
                 if (char.IsNumber(character))
                 {
@@ -190,8 +190,7 @@ namespace NationalInstruments.InstrumentFramework.Converters
 
         private static int Clamp(int value, int minBound, int maxBound)
         {
-            var val = value < minBound ? minBound : value > maxBound ? maxBound : value;
-            return val;
+            return value < minBound ? minBound : value > maxBound ? maxBound : value;
         }
 
         private void UpdateSelectionForExponentChanges(int originalSelectionLength,
@@ -224,25 +223,25 @@ namespace NationalInstruments.InstrumentFramework.Converters
                 var exponentDifference =
  Math.Abs(updatedValueExponent - originalSelectedCharacterExponent);
 
-                var i = 0;
-                var u = 0;
+                var digitsPassed = 0;
+                var textIndex = 0;
 
                 // Steps past as many digits as the exponent grew, so the same decimal place stays
                 // selected.
-                while (i < exponentDifference && u <= (updatedText.Length - 1))
+                while (digitsPassed < exponentDifference && textIndex <= (updatedText.Length - 1))
                 {
-                    if (char.IsNumber(updatedText[u]))
+                    if (char.IsNumber(updatedText[textIndex]))
                     {
-                        i++;
+                        digitsPassed++;
                     }
-                    u++;
+                    textIndex++;
                 }
 
                 // For longer selections, the start moves back so the end stays on the tracked
                 // digit.
                 var offset = (originalSelectionLength > 1) ? originalSelectionLength - 1 : 0;
 
-                newSelectionStart = u - offset;
+                newSelectionStart = textIndex - offset;
             }
 
             MoveSelectionToValidNumber(updatedText, ref newSelectionStart, ref newSelectionLength);
